@@ -92,6 +92,7 @@ public class Form1Tests
             Assert.Equal("Connected to 127.0.0.1:" + port, form.sb_status.Text);
             Assert.Equal(new[] { "9600", "none", "8", "1", "none" }, new[] { form.co_baudrate.Text,
                 form.co_parity.Text, form.co_databits.Text, form.co_stopbits.Text, form.co_handshake.Text });
+            form.bt_disconnect.PerformClick();
         }
     }
 
@@ -121,12 +122,16 @@ public class Form1Tests
             form.co_stopbits.Text = "2";
             form.co_handshake.Text = "RTS/CTS";
             form.bt_setBaud.PerformClick();
+            // The device answers with its record, which set_Text shows again.
+            form.co_handshake.SelectedIndex = -1;
+            WaitFor(() => form.co_handshake.Text != "");
             form.bt_disconnect.PerformClick();
         }
         using (Form1 form = Connect(port))
         {
             Assert.Equal(new[] { "4800", "even", "7", "2", "RTS/CTS" }, new[] { form.co_baudrate.Text,
                 form.co_parity.Text, form.co_databits.Text, form.co_stopbits.Text, form.co_handshake.Text });
+            form.bt_disconnect.PerformClick();
         }
     }
 
