@@ -1,4 +1,3 @@
-using System;
 using Xunit;
 using cs21_cs_boxcontrol;
 

@@ -57,6 +57,13 @@ public class Form1Tests
         return form;
     }
 
+    // Baud rate, parity, data bits, stop bits and handshake as the form shows them.
+    static string[] Shown(Form1 form)
+    {
+        return new[] { form.co_baudrate.Text, form.co_parity.Text, form.co_databits.Text,
+            form.co_stopbits.Text, form.co_handshake.Text };
+    }
+
     [Fact]
     public void WindowStartsWithListsFilled()
     {
@@ -90,8 +97,7 @@ public class Form1Tests
         using (Form1 form = Connect(port))
         {
             Assert.Equal("Connected to 127.0.0.1:" + port, form.sb_status.Text);
-            Assert.Equal(new[] { "9600", "none", "8", "1", "none" }, new[] { form.co_baudrate.Text,
-                form.co_parity.Text, form.co_databits.Text, form.co_stopbits.Text, form.co_handshake.Text });
+            Assert.Equal(new[] { "9600", "none", "8", "1", "none" }, Shown(form));
             form.bt_disconnect.PerformClick();
         }
     }
@@ -129,8 +135,7 @@ public class Form1Tests
         }
         using (Form1 form = Connect(port))
         {
-            Assert.Equal(new[] { "4800", "even", "7", "2", "RTS/CTS" }, new[] { form.co_baudrate.Text,
-                form.co_parity.Text, form.co_databits.Text, form.co_stopbits.Text, form.co_handshake.Text });
+            Assert.Equal(new[] { "4800", "even", "7", "2", "RTS/CTS" }, Shown(form));
             form.bt_disconnect.PerformClick();
         }
     }
