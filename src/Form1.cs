@@ -15,6 +15,7 @@ namespace cs21_cs_boxcontrol
         private Socket Tcp_Client = null;
         private boxcntrl receivedProperties;
         private byte[] receivebuffer;
+        private int receivedcount;
 
         private delegate void DelegateSub();
         private delegate void setText();
@@ -27,8 +28,6 @@ namespace cs21_cs_boxcontrol
         private void bt_connect_Click(object sender, EventArgs e)
         {
 
-
-            Tcp_Client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             try
             {
@@ -65,6 +64,7 @@ namespace cs21_cs_boxcontrol
 
                 // The receive buffer is 30 bytes, matching the size of one boxcntrl record.
                 receivebuffer = new byte[30];
+                receivedcount = 0;
                 Tcp_Client.BeginReceive(receivebuffer, 0, 30, SocketFlags.None, new AsyncCallback(callback_readdata), Tcp_Client);
                         
                 try
@@ -78,7 +78,7 @@ namespace cs21_cs_boxcontrol
                 catch(Exception)
                 {
                     // This runs on a socket thread, not the UI thread.
-                    sb_status.Text = "Error while sending";
+                    this.Invoke(new DelegateSub(() => sb_status.Text = "Error while sending"));
                 }
 
 
@@ -86,7 +86,7 @@ namespace cs21_cs_boxcontrol
             catch (Exception)
             {
                 closeconnection();
-                sb_status.Text = "Error while connecting!";
+                this.Invoke(new DelegateSub(() => sb_status.Text = "Error while connecting!"));
             }
         }
 
@@ -100,18 +100,22 @@ namespace cs21_cs_boxcontrol
                 try
                 {
                     receive = Tcp_Client.EndReceive(ar);
+                    receivedcount += receive;
 
-                    // set_Text reads receivebuffer on the UI thread; Invoke blocks until it
-                    // finishes, so the buffer is parsed before it is cleared and reused.
-                    this.Invoke(new DelegateSub(set_Text));
+                    // A record may arrive over several reads; it is parsed once all 30 bytes are in.
+                    if (receivedcount == 30)
+                    {
+                        // set_Text reads receivebuffer on the UI thread; Invoke blocks until it
+                        // finishes, so the buffer is parsed before it is cleared and reused.
+                        this.Invoke(new DelegateSub(set_Text));
 
-                    // This clears indices 0 to 28; byte 29 keeps its old value until the next
-                    // receive overwrites it.
-                    Array.Clear(receivebuffer, 0, 29); //  Byte Buffer löschen
+                        // This clears indices 0 to 28; byte 29 keeps its old value until the next
+                        // receive overwrites it.
+                        Array.Clear(receivebuffer, 0, 29); //  Byte Buffer löschen
+                        receivedcount = 0;
+                    }
 
-
-
-                    Tcp_Client.BeginReceive(receivebuffer, 0, 30, SocketFlags.None, new AsyncCallback(callback_readdata), Tcp_Client);
+                    Tcp_Client.BeginReceive(receivebuffer, receivedcount, 30 - receivedcount, SocketFlags.None, new AsyncCallback(callback_readdata), Tcp_Client);
 
                 }
 
@@ -142,7 +146,7 @@ namespace cs21_cs_boxcontrol
             }
             catch (Exception)
             {
-                sb_status.Text = "Not able to disconnect";
+                this.Invoke(new DelegateSub(() => sb_status.Text = "Not able to disconnect"));
             }
             // Invoke is used because this is also called from socket callbacks, off the UI thread.
             this.Invoke(new DelegateSub(disconnect_enable));
@@ -192,18 +196,18 @@ namespace cs21_cs_boxcontrol
         {
             bt_connect.Enabled = true;
             bt_disconnect.Enabled = false;
-            bt_setBaud.Enabled = true;
+            bt_setBaud.Enabled = false;
             sb_status.Text = "No Connection";
         }
 
         private void set_Text()  // Methode zum anzeigen der empfangenen Daten
         {
-            // Assumes a full 30-byte record. A shorter read leaves zeros from the clear in the
-            // missing bytes, plus an old byte 29.
+            // Runs only once callback_readdata holds a full 30-byte record.
             receivedProperties = new boxcntrl(receivebuffer);
 
-            // Drops the leading "b" of the enum name, for example b9600 gives "9600".
-            co_baudrate.Text = (receivedProperties.getBaud()).ToString().Remove(0, 1);
+            // Drops the leading "b" of the enum name, for example b9600 gives "9600"; a code with no
+            // name stays a bare number.
+            co_baudrate.Text = (receivedProperties.getBaud()).ToString().TrimStart('b');
 
             // Bit 3 (8) switches parity on; bit 4 (16) picks even over odd and is only read when
             // parity is on.
@@ -391,8 +395,8 @@ namespace cs21_cs_boxcontrol
             b19200,
             b9600,
             /// <summary>
-            /// Values are the low five bits of baud_fifo; the list runs 0 to 16 and skips 10, so a
-            /// received code of 10 or 17 to 31 has no name and shows as a bare number.
+            /// Values are the low five bits of baud_fifo; the list runs 0 to 16 and skips 4, so a
+            /// received code of 4 or 17 to 31 has no name and shows as a bare number.
             /// </summary>
             b4800 = 5,
             b2400,

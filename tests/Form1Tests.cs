@@ -41,6 +41,8 @@ public class Form1Tests
 
     static Form1 Open()
     {
+        // Windows Forms refuses a control's use off the UI thread, as it does under a debugger.
+        Control.CheckForIllegalCrossThreadCalls = true;
         Form1 form = new Form1();
         form.Show();
         Application.DoEvents();
@@ -99,6 +101,38 @@ public class Form1Tests
             Assert.Equal("Connected to 127.0.0.1:" + port, form.sb_status.Text);
             Assert.Equal(new[] { "9600", "none", "8", "1", "none" }, Shown(form));
             form.bt_disconnect.PerformClick();
+        }
+    }
+
+    [Fact]
+    public void SplitRecordIsShownWholeAndKeptAtClose()
+    {
+        TcpListener device = new TcpListener(IPAddress.Loopback, 0);
+        device.Start();
+        byte[] record = new byte[30];
+        record[9] = 5;     // 4800
+        record[10] = 0x1E; // even, 7, 2
+        record[27] = 0x91; // RTS/CTS
+        record[28] = 0xC3;
+        new Thread(() =>
+        {
+            using (Socket client = device.AcceptSocket())
+            {
+                client.NoDelay = true;
+                client.Receive(new byte[1]);
+                client.Send(record, 0, 10, SocketFlags.None);
+                Thread.Sleep(300);
+                client.Send(record, 10, 20, SocketFlags.None);
+                Thread.Sleep(300);
+            }
+        }) { IsBackground = true }.Start();
+        using (Form1 form = Connect(((IPEndPoint)device.LocalEndpoint).Port))
+        {
+            WaitFor(() => form.sb_status.Text == "No Connection");
+            device.Stop();
+
+            Assert.Equal(new[] { "4800", "even", "7", "2", "RTS/CTS" }, Shown(form));
+            Assert.Equal("No Connection", form.sb_status.Text);
         }
     }
 
