@@ -34,12 +34,12 @@ namespace cs21_cs_boxcontrol
 
                 if(tb_IP.Text != "" && tb_port.Text != "") 
                 {
-                    IPEndPoint localPoint = new System.Net.IPEndPoint(System.Net.IPAddress.Parse(tb_IP.Text), Int32.Parse(tb_port.Text)); //muss port von gerät benutzen
+                    IPEndPoint remotePoint = new System.Net.IPEndPoint(System.Net.IPAddress.Parse(tb_IP.Text), Int32.Parse(tb_port.Text)); //muss port von gerät benutzen
 
                     Tcp_Client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
                     bt_connect.Enabled = false;
-                    Tcp_Client.BeginConnect(localPoint, new AsyncCallback(callback_connect), Tcp_Client);
+                    Tcp_Client.BeginConnect(remotePoint, new AsyncCallback(callback_connect), Tcp_Client);
                 }
                 else
                 {
