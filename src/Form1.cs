@@ -300,7 +300,7 @@ namespace cs21_cs_boxcontrol
                 // send fails into the catch below.
                 boxcntrl tobesend = receivedProperties;
 
-                Byte baud = (Byte)Enum.Parse(typeof(boxcntrl.baudTable), "b" + (string)co_baudrate.SelectedItem);
+                Byte baud = (Byte)Enum.Parse(typeof(boxcntrl.baudTable), "b" + co_baudrate.SelectedItem);
                 // 224 keeps only the top three bits of baud_fifo, so the OR below replaces the
                 // five-bit baud code and leaves the rest as received.
                 tobesend.baud_fifo &= 224;  //32 von Links auf Null
@@ -501,7 +501,7 @@ namespace cs21_cs_boxcontrol
 
             // Keeps the low five bits, the baud code; the top three bits of baud_fifo are left
             // out. Example: 0xE3 & 31 = 3, which is b9600.
-            return (baudTable)((Byte)(31 & baud_fifo)); //5 von rechts abschneiden
+            return (baudTable)(31 & baud_fifo); //5 von rechts abschneiden
         }
 
 
