@@ -385,6 +385,10 @@ namespace cs21_cs_boxcontrol
 
     public class boxcntrl
     {
+        /// <summary>
+        /// Values are the low five bits of baud_fifo; the list runs 0 to 16 and skips 4, so a
+        /// received code of 4 or 17 to 31 has no name and shows as a bare number.
+        /// </summary>
         public enum baudTable : byte //Baudraten alle als Enum mit allen bits Änderungsaktiviert bereits gesetzt
         {
             b230400 = 11, // für settings
@@ -394,10 +398,6 @@ namespace cs21_cs_boxcontrol
             b38400,
             b19200,
             b9600,
-            /// <summary>
-            /// Values are the low five bits of baud_fifo; the list runs 0 to 16 and skips 4, so a
-            /// received code of 4 or 17 to 31 has no name and shows as a bare number.
-            /// </summary>
             b4800 = 5,
             b2400,
             b1200,
